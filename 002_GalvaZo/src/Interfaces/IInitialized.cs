@@ -1,0 +1,10 @@
+namespace GalvaZo.Interfaces
+{
+    /// <summary>
+    /// A piece of cached state that knows whether everything it needs has been read.
+    /// </summary>
+    public interface IInitialized
+    {
+        bool IsInitialized();
+    }
+}
