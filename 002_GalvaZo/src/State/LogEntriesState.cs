@@ -67,6 +67,11 @@ namespace GalvaZo.State
             return currentPage;
         }
 
+        public ushort GetEntriesPerPage()
+        {
+            return entriesPerPage;
+        }
+
         public ushort GetTotalPages()
         {
             return this.totalPages == null ? (ushort)0 : (ushort)this.totalPages;
