@@ -308,21 +308,27 @@ namespace GalvaZo
             {
                 Debug(String.Format("Response: {0} {1} {2}", request.path, response.code, response.content));
                 string json = response.code == 200 ? ResponseCleaner.CleanResponse(response.content ?? String.Empty) : null;
+                ErrorResponse reply = null;
                 try
                 {
-                    ErrorResponse reply = json == null ? null : JsonConvert.DeserializeObject<ErrorResponse>(json);
-                    SetCommunicating(reply != null && reply.jsonrpc == "2.0");
-                    if (!communicating) return;
-                    if (reply.error != null)
-                    {
-                        Debug(String.Format("Error: {0} {1} {2}", request.path, reply.error.code, reply.error.message));
-                        return;
-                    }
+                    if (json != null) reply = Read<ErrorResponse>(json);
+                }
+                catch (JsonException)
+                {
+                }
+                SetCommunicating(reply != null && reply.jsonrpc == "2.0");
+                if (!communicating) return;
+                if (reply.error != null)
+                {
+                    Debug(String.Format("Error: {0} {1} {2}", request.path, reply.error.code, reply.error.message));
+                    return;
+                }
+                try
+                {
                     Apply(request.path, MethodMap.Find((string)JObject.Parse(request.data)["method"]), json);
                 }
                 catch (Exception ex)
                 {
-                    SetCommunicating(false);
                     Debug(String.Format("Error: {0} {1}", request.path, ex.Message));
                 }
                 CheckInitialized();

@@ -84,14 +84,17 @@ namespace Crestron.Logos.SplusObjects
             lock (parameterValues) return parameterValues.TryGetValue(join, out string value) ? value : String.Empty;
         }
 
+        /// <summary>
+        /// A join with no input does nothing.
+        /// </summary>
         public void Push(uint join)
         {
-            m_DigitalInputList[join].Change(1);
+            if (m_DigitalInputList.TryGetValue(join, out DigitalInput input)) input.Change(1);
         }
 
         public void Release(uint join)
         {
-            m_DigitalInputList[join].Change(0);
+            if (m_DigitalInputList.TryGetValue(join, out DigitalInput input)) input.Change(0);
         }
 
         internal void ReportOutput(string kind, uint join, string value)
