@@ -278,37 +278,47 @@ namespace Crestron.Logos.SplusObjects
         }
     }
 
-    public class UShortParameter
+    /// <summary>
+    /// A parameter reads the value the host set for its join when it is asked for it.
+    /// </summary>
+    public abstract class Parameter
     {
         uint join;
         SplusObject owner;
 
-        public UShortParameter(uint join, SplusObject owner)
+        protected Parameter(uint join, SplusObject owner)
         {
             this.join = join;
             this.owner = owner;
+        }
+
+        protected string Text
+        {
+            get { return owner.GetParameter(join); }
+        }
+    }
+
+    public class UShortParameter : Parameter
+    {
+        public UShortParameter(uint join, SplusObject owner) : base(join, owner)
+        {
         }
 
         public ushort Value
         {
-            get { return ushort.TryParse(owner.GetParameter(join), out ushort value) ? value : (ushort)0; }
+            get { return ushort.TryParse(Text, out ushort value) ? value : (ushort)0; }
         }
     }
 
-    public class StringParameter
+    public class StringParameter : Parameter
     {
-        uint join;
-        SplusObject owner;
-
-        public StringParameter(uint join, SplusObject owner)
+        public StringParameter(uint join, SplusObject owner) : base(join, owner)
         {
-            this.join = join;
-            this.owner = owner;
         }
 
         public override string ToString()
         {
-            return owner.GetParameter(join);
+            return Text;
         }
     }
 
