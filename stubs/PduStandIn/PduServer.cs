@@ -93,7 +93,7 @@ namespace PduStandIn
                             hasSwitchableOutlets = true
                         };
                     if (method == "getSettings") return new { name = "Rack PDU", cycleDelay = 1000 };
-                    if (method == "getOutlets") return Enumerable.Range(0, OUTLETS).Select(o => new { rid = "/model/pdu/0/outlet/" + o, type = "pdumodel.Outlet" });
+                    if (method == "getOutlets") return Enumerable.Range(0, OUTLETS).Select(o => "/model/pdu/0/outlet/" + o);
                 }
                 else if ((match = Regex.Match(path, @"^/model/pdu/0/outlet/(\d+)(/\w+)?$")).Success && int.Parse(match.Groups[1].Value) < OUTLETS)
                 {

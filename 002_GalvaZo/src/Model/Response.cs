@@ -83,7 +83,7 @@ namespace GalvaZo.Model
     {
         public PduMetaDataReturn() { }
         public NamePlate nameplate { get; set; }
-        public string ctrlBoardSerial { get; set; }
+        public string cntlBoardSerial { get; set; }
         public string hwRevision { get; set; }
         public string fwRevision { get; set; }
         public string macAddress { get; set; }
@@ -141,7 +141,7 @@ namespace GalvaZo.Model
     {
         public PduOutletsResult() { }
 
-        public List<ListInfo> _ret_ { get; set; }
+        public List<string> _ret_ { get; set; }
     }
 
     #endregion
