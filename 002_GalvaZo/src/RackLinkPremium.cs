@@ -182,13 +182,9 @@ namespace GalvaZo
             SetOutlet(index, 0);
         }
 
-        /// <summary>
-        /// Off, then on again after the PDU's own cycle delay.
-        /// </summary>
         public void OutletPowerCycle(ushort index)
         {
-            SetOutlet(index, 0);
-            AfterCycleDelay(() => SetOutlet(index, 1));
+            Cycle(new List<ushort> { index }, SetOutlet);
         }
 
         public void OutletPowerOnSelected()
@@ -203,9 +199,7 @@ namespace GalvaZo
 
         public void OutletPowerCycleSelected()
         {
-            List<ushort> selected = SelectedOutlets();
-            foreach (ushort index in selected) SetOutlet(index, 0);
-            AfterCycleDelay(() => { foreach (ushort index in selected) SetOutlet(index, 1); });
+            Cycle(SelectedOutlets(), SetOutlet);
         }
 
         public void ToggleDryContactSelect(ushort index)
@@ -247,8 +241,7 @@ namespace GalvaZo
 
         public void DryContactPowerCycle(ushort index)
         {
-            SetDryContact(index, 0);
-            AfterCycleDelay(() => SetDryContact(index, 1));
+            Cycle(new List<ushort> { index }, SetDryContact);
         }
 
         public void DryContactPowerOnSelected()
@@ -263,9 +256,7 @@ namespace GalvaZo
 
         public void DryContactPowerCycleSelected()
         {
-            List<ushort> selected = SelectedDryContacts();
-            foreach (ushort index in selected) SetDryContact(index, 0);
-            AfterCycleDelay(() => { foreach (ushort index in selected) SetDryContact(index, 1); });
+            Cycle(SelectedDryContacts(), SetDryContact);
         }
 
         public void RefreshLog()
@@ -579,11 +570,15 @@ namespace GalvaZo
             lock (sync) return device.GetDryContactsState().GetSelectedDryContacts();
         }
 
-        void AfterCycleDelay(Action action)
+        /// <summary>
+        /// Off, then on again after the PDU's own cycle delay.
+        /// </summary>
+        void Cycle(List<ushort> indexes, Action<ushort, ushort> set)
         {
             int delay;
             lock (sync) delay = cycleDelay;
-            Task.Delay(delay).ContinueWith(_ => action());
+            foreach (ushort index in indexes) set(index, 0);
+            Task.Delay(delay).ContinueWith(_ => { foreach (ushort index in indexes) set(index, 1); });
         }
 
         void Send(Command command)
