@@ -169,7 +169,7 @@ namespace GalvaZo.Model
         public string label { get; set; }
         public string receptacleType { get; set; }
         public NamePlate namePlate { get; set; }
-        public Rating2 rating { get; set; }
+        public OutletRating rating { get; set; }
         public bool isSwitchable { get; set; }
         public bool isLatching { get; set; }
         public int maxRelayCycleCnt { get; set; }

@@ -4,7 +4,7 @@ namespace GalvaZo.Model
     /// An outlet's rating. None of its values are used, so none are read; the class only lets the
     /// outlet metadata reply deserialize.
     /// </summary>
-    public class Rating2
+    public class OutletRating
     {
     }
 }
