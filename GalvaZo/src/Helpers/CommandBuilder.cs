@@ -37,7 +37,7 @@ namespace GalvaZo.Helpers
         public static Command BuildStandardCommand(string path, string method)
         {
             return new Command(
-                String.Format($"{API_URL_BASE}{path}"),
+                $"{API_URL_BASE}{path}",
                 new Request(method)
                 );
         }
@@ -45,7 +45,7 @@ namespace GalvaZo.Helpers
         public static Command BuildDirectCommand(string path, string method)
         {
             return new Command(
-                String.Format($"{path}"),
+                path,
                 new Request(method)
                 );
         }
@@ -53,7 +53,7 @@ namespace GalvaZo.Helpers
         public static Command BuildParameterCommand(string path, string method, Parameter @params)
         {
             return new Command(
-                String.Format($"{API_URL_BASE}{path}"),
+                $"{API_URL_BASE}{path}",
                 new ParameterRequest(method, @params)
                 );
         }
@@ -61,7 +61,7 @@ namespace GalvaZo.Helpers
         public static Command BuildDirectParameterCommand(string path, string method, Parameter @params)
         {
             return new Command(
-                String.Format($"{path}"),
+                path,
                 new ParameterRequest(method, @params)
                 );
         }
@@ -69,7 +69,7 @@ namespace GalvaZo.Helpers
         public static Command BuildParameterListCommand(string path, string method, List<Parameter> @params)
         {
             return new Command(
-                String.Format($"{API_URL_BASE}{path}"),
+                $"{API_URL_BASE}{path}",
                 new ParameterListRequest(method, @params)
                 );
         }
@@ -77,7 +77,7 @@ namespace GalvaZo.Helpers
         public static Command BuildDirectParameterListCommand(string path, string method, List<Parameter> @params)
         {
             return new Command(
-                String.Format($"{path}"),
+                path,
                 new ParameterListRequest(method, @params)
                 );
         }
@@ -99,7 +99,7 @@ namespace GalvaZo.Helpers
 
         public static Command GetOutletMetadata(ushort outlet)
         {
-            return CommandBuilder.BuildStandardCommand(String.Format($"/pdu/0/outlet/{outlet}"), MethodMap.GET_METADATA.cmd);
+            return CommandBuilder.BuildStandardCommand($"/pdu/0/outlet/{outlet}", MethodMap.GET_METADATA.cmd);
         }
 
         /// <summary>
@@ -108,27 +108,27 @@ namespace GalvaZo.Helpers
         /// </summary>
         public static Command GetOutletReading(ushort outlet, ReadingMap type)
         {
-            return CommandBuilder.BuildStandardCommand(String.Format($"/pdu/0/outlet/{outlet}/{type.cmd}"), MethodMap.GET_READING.cmd);
+            return CommandBuilder.BuildStandardCommand($"/pdu/0/outlet/{outlet}/{type.cmd}", MethodMap.GET_READING.cmd);
         }
 
         public static Command GetOutletState(ushort outlet)
         {
-            return CommandBuilder.BuildStandardCommand(String.Format($"/pdu/0/outlet/{outlet}/outletState"), MethodMap.GET_STATE.cmd);
+            return CommandBuilder.BuildStandardCommand($"/pdu/0/outlet/{outlet}/outletState", MethodMap.GET_STATE.cmd);
         }
 
         public static Command SetOutletState(ushort outlet, ushort state)
         {
-            return CommandBuilder.BuildParameterCommand(String.Format($"/pdu/0/outlet/{outlet}"), MethodMap.SET_OUTLET.cmd, new OutletPowerParameter(state));
+            return CommandBuilder.BuildParameterCommand($"/pdu/0/outlet/{outlet}", MethodMap.SET_OUTLET.cmd, new OutletPowerParameter(state));
         }
 
         public static Command GetInletReading(ReadingMap type)
         {
-            return CommandBuilder.BuildStandardCommand(String.Format($"/pdu/0/inlet/0/{type.cmd}"), MethodMap.GET_READING.cmd);
+            return CommandBuilder.BuildStandardCommand($"/pdu/0/inlet/0/{type.cmd}", MethodMap.GET_READING.cmd);
         }
 
         public static Command GetInletThreshold(ReadingMap type)
         {
-            return CommandBuilder.BuildStandardCommand(String.Format($"/pdu/0/inlet/0/{type.cmd}"), MethodMap.GET_THRESHOLD.cmd);
+            return CommandBuilder.BuildStandardCommand($"/pdu/0/inlet/0/{type.cmd}", MethodMap.GET_THRESHOLD.cmd);
         }
 
         public static Command GetPeripheralsList()
@@ -138,7 +138,7 @@ namespace GalvaZo.Helpers
 
         public static Command GetPeripheralDeviceInfo(ushort index)
         {
-            return CommandBuilder.BuildStandardCommand(String.Format($"/peripheraldeviceslot/{index}"), MethodMap.GET_DEVICE.cmd);
+            return CommandBuilder.BuildStandardCommand($"/peripheraldeviceslot/{index}", MethodMap.GET_DEVICE.cmd);
         }
 
         /// <summary>

@@ -11,13 +11,11 @@ namespace GalvaZo.Helpers
     {
         public static string CleanResponse(string response)
         {
-            int start = -1;
-            int stop = -1;
-            start = response.IndexOf("{");
-            stop = response.LastIndexOf("}");
+            int start = response.IndexOf("{");
+            int stop = response.LastIndexOf("}");
             // Keeps only the span from the first opening brace to the last closing brace, dropping
             // any text around the JSON body; returns null when either brace is missing.
-            if (start >= 0 && stop >= 0) return response.Substring(start, (stop - start + 1)); else return null;
+            if (start >= 0 && stop >= 0) return response.Substring(start, stop - start + 1); else return null;
         }
     }
 }

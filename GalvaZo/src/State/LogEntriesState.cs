@@ -244,12 +244,12 @@ namespace GalvaZo.State
         /// Entries whose id is already cached are ignored, so refetching overlapping chunks adds no
         /// duplicates.
         /// </summary>
-        public void AddLogEntry(LogEntryState outlet)
+        public void AddLogEntry(LogEntryState logEntry)
         {
-            LogEntryState entry = this.entries.Find(x => x.GetID().Equals(outlet.GetID()));
+            LogEntryState entry = this.entries.Find(x => x.GetID().Equals(logEntry.GetID()));
 
             if (entry == null)
-                this.entries.Add(outlet);
+                this.entries.Add(logEntry);
         }
 
         public bool IsInitialized()

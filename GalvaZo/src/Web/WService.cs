@@ -3,7 +3,7 @@ using Crestron.SimplSharp;
 using Crestron.SimplSharp.Net.Https;
 using CCI_Library;
 using Crestron.SimplSharp.CrestronIO;
-using INTERFACE = GalvaZo.Interfaces;
+using GalvaZo.Interfaces;
 
 namespace GalvaZo.Web
 {
@@ -12,13 +12,13 @@ namespace GalvaZo.Web
     /// </summary>
     public class WService
     {
-        INTERFACE.IWebListener listener;
+        IWebListener listener;
         string ipAddress;
         ushort ipPort;
         string username;
         string password;
 
-        public WService(INTERFACE.IWebListener listener, string ipAddress, string username, string password)
+        public WService(IWebListener listener, string ipAddress, string username, string password)
         {
             this.listener = listener;
             this.ipAddress = ipAddress;
