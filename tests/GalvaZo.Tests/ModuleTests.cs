@@ -5,10 +5,10 @@ using Xunit;
 namespace GalvaZo.Tests
 {
     /// <summary>
-    /// One test a job, through the module, the stand-in runtime, RackLinkPremium and the PDU
-    /// stand-in. Join numbers are the module's.
+    /// Each thing the module does, tested through the module, the stand-in runtime,
+    /// RackLinkPremium and the PDU stand-in. Join numbers are the module's.
     /// </summary>
-    public class ModuleJobTests
+    public class ModuleTests
     {
         [Fact]
         public void StartReadsThePdu()
