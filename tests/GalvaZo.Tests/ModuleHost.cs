@@ -49,10 +49,24 @@ namespace GalvaZo.Tests
             return outputs.TryGetValue(key, out string value) ? value : (key.StartsWith("serial") ? "" : "0");
         }
 
-        public void WaitFor(string key, string value, int milliseconds = 10000)
+        public void WaitFor(string key, string value)
         {
-            for (int waited = 0; Output(key) != value && waited < milliseconds; waited += 20) Thread.Sleep(20);
+            Until(() => Output(key) == value);
             Assert.Equal(value, Output(key));
+        }
+
+        public void WaitForTrace(Func<string, bool> match)
+        {
+            Until(() => Traces.Any(match));
+            Assert.Contains(Traces, text => match(text));
+        }
+
+        /// <summary>
+        /// Waits up to 10 seconds for the condition.
+        /// </summary>
+        static void Until(Func<bool> done)
+        {
+            for (int waited = 0; !done() && waited < 10000; waited += 20) Thread.Sleep(20);
         }
 
         public void Started()

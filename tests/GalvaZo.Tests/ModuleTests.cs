@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Threading;
 using Xunit;
 
@@ -42,8 +41,7 @@ namespace GalvaZo.Tests
             using (ModuleHost wrongPassword = new ModuleHost(password: "wrong", debug: true))
             using (ModuleHost noAddress = new ModuleHost(address: "", debug: true))
             {
-                for (int waited = 0; !wrongPassword.Traces.Any(t => t.Contains(" 401 ")) && waited < 10000; waited += 20) Thread.Sleep(20);
-                Assert.Contains(wrongPassword.Traces, t => t.Contains(" 401 "));
+                wrongPassword.WaitForTrace(t => t.Contains(" 401 "));
                 Thread.Sleep(500);
                 Assert.Equal("0", wrongPassword.Output("digital 0"));
                 Assert.Equal("", wrongPassword.Output("serial 5"));
@@ -220,7 +218,7 @@ namespace GalvaZo.Tests
                 host.Started();
                 host.Push(1);
                 host.Pulse(10);
-                for (int waited = 0; !host.Traces.Any(t => t.StartsWith("Response: /eventlog")) && waited < 10000; waited += 20) Thread.Sleep(20);
+                host.WaitForTrace(t => t.StartsWith("Response: /eventlog"));
                 Assert.Contains(host.Traces, t => t.StartsWith("Request: path: /eventlog"));
                 Assert.Contains(host.Traces, t => t.StartsWith("Response: /eventlog 200"));
                 host.Release(1);
